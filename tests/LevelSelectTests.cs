@@ -2,26 +2,56 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class LevelSelectTests
 {
-    public LevelSelectTests()
-    {
-        Host.Reset();
-        Scenes.Register();
-    }
+    public LevelSelectTests() => Game.Reset();
+
+    static GameObject Lock(LevelSelection screen, int level) => (GameObject)typeof(LevelSelection).GetField("Lock" + level).GetValue(screen);
 
     [Fact]
-    public void Level2ButtonStoresTheLevelAndAsksForAnAd()
+    public void Level2ButtonStoresTheLevelAndLoadsGamePlayAfterFiveSeconds()
     {
-        Host.Load("LevelSelection");
-        Host.Frame();
-        GameObject.Find("LevelSelection").GetComponent<LevelSelection>().Level2();
+        var screen = Game.LevelSelect();
+        screen.Level2();
 
         Assert.Equal(2, GamePlay.zebraCount);
         Assert.Equal(100, LevelSelection.levelTime);
         Assert.Equal(2, PlayerPrefs.GetInt("LevelNumber"));
         Assert.Equal("chaping", AndroidJavaObject.Calls.Single().method);
+        Host.Run(4.9f);
+        Assert.Equal("LevelSelection", Host.SceneName);
+        Assert.True(screen.LoadingPanel.activeSelf);
+        Assert.Equal(1, screen.Slider.fillAmount);
+        Host.Run(0.2f);
+        Assert.Equal("GamePlay", Host.SceneName);
+    }
+
+    [Fact]
+    public void EachLevelButtonSetsItsAnimalsPointsAndTime()
+    {
+        var expected = new[] { (1, 100, 200), (2, 200, 100), (3, 400, 120), (2, 500, 100), (4, 1000, 150),
+            (5, 1000, 200), (3, 2000, 100), (2, 2000, 80), (4, 4000, 130), (5, 5000, 120) };
+        var screen = Game.LevelSelect();
+        for (int level = 1; level <= 10; level++)
+        {
+            typeof(LevelSelection).GetMethod("Level" + level).Invoke(screen, null);
+            Assert.Equal(expected[level - 1], (GamePlay.zebraCount, LevelSelection.levelpoints, (int)LevelSelection.levelTime));
+            Assert.Equal(level, PlayerPrefs.GetInt("LevelNumber"));
+        }
+    }
+
+    [Fact]
+    public void Level1StartsWithTheZebraAndTheTigerPlacedAndTheClockAtTheLevelTime()
+    {
+        var panel = Game.Play(1);
+
+        var zebras = GameObject.FindGameObjectsWithTag("zebra").Select(z => z.transform.position.ToString()).ToList();
+        var elephant = GameObject.Find("Elephant(Clone)");
+        Assert.Equal("(0.0, 0.0, 0.0)", zebras[0]);
+        if (zebras.Count < 3)
+            zebras.Add(elephant.transform.position.ToString());
+        Assert.Subset(new[] { "(0.0, 0.0, 0.0)", "(60.0, 0.0, 60.0)", "(-60.0, 0.0, 60.0)" }.ToHashSet(), zebras.ToHashSet());
+        Assert.Contains(Game.Tiger.transform.position.ToString(), new[] { "(0.0, 0.0, -30.0)", "(30.0, 0.0, 0.0)", "(-30.0, 0.0, 0.0)" });
+        Assert.Equal("200.00", panel.timeText.text);
     }
 }
