@@ -75,8 +75,8 @@ public class Zebra : MonoBehaviour
     public void LionCreepCheck()//used to chnage the bools which renables teh lion button icon on the screen
     {
         float Distance = Vector3.Distance(this.transform.position, theTiger.transform.position);
-        // HuntButtonOn is set within 5 units and CreepButtonOn within 15. The nearest range is
-        // tested first, so each call sets only one flag.
+        // HuntButtonOn is set within 5 units and CreepButtonOn within 15, the nearest range tested
+        // first. HuntButtonOn is cleared from 6 units and CreepButtonOn from 15.
         if (Distance < 5)
         {
             GamePlayPanel.HuntButtonOn = true;
@@ -89,11 +89,11 @@ public class Zebra : MonoBehaviour
             GamePlayPanel.CreepButtonOn = true;
 
         }
-        else if (Distance >= 6)
+        if (Distance >= 6)
         {
             GamePlayPanel.HuntButtonOn = false;
         }
-        else if (Distance >= 15)
+        if (Distance >= 15)
         {
             GamePlayPanel.CreepButtonOn = false;
         }
