@@ -54,4 +54,58 @@ public class LevelSelectTests
         Assert.Contains(Game.Tiger.transform.position.ToString(), new[] { "(0.0, 0.0, -30.0)", "(30.0, 0.0, 0.0)", "(-30.0, 0.0, 0.0)" });
         Assert.Equal("200.00", panel.timeText.text);
     }
+
+    [Fact]
+    public void ACompletedLevelUnlocksTheNextOnTheLevelSelectScreen()
+    {
+        PlayerPrefs.SetInt("LevelNumber", 1);
+        LevelSelection.Complete = true;
+        var screen = Game.LevelSelect();
+        Host.Frame();
+
+        Assert.Equal(2, PlayerPrefs.GetInt("UnlockLevel2"));
+        Assert.False(Lock(screen, 2).activeSelf);
+        Assert.True(Lock(screen, 3).activeSelf);
+        Assert.False(LevelSelection.Complete);
+    }
+
+    [Fact]
+    public void EachLevelUnlocksOnlyTheNextAndTheKeyMustHoldTheLevelNumber()
+    {
+        var screen = Game.LevelSelect();
+        for (int level = 1; level <= 9; level++)
+        {
+            PlayerPrefs.SetInt("LevelNumber", level);
+            LevelSelection.Complete = true;
+            Host.Run(0.04f);
+            Assert.Equal(level + 1, PlayerPrefs.GetInt("UnlockLevel" + (level + 1)));
+            Assert.All(Enumerable.Range(2, 9), n => Assert.Equal(n > level + 1, Lock(screen, n).activeSelf));
+        }
+
+        Game.Reset();
+        PlayerPrefs.SetInt("UnlockLevel3", 1);
+        PlayerPrefs.SetInt("LevelNumber", 10);
+        LevelSelection.Complete = true;
+        screen = Game.LevelSelect();
+        Host.Frame();
+        Assert.True(Lock(screen, 3).activeSelf);
+        Assert.True(LevelSelection.Complete);
+        Assert.Equal(0, PlayerPrefs.GetInt("UnlockLevel11"));
+    }
+
+    [Fact]
+    public void BackButtonFlagsTheMainMenuUnlessAdsAreOff()
+    {
+        Game.LevelSelect().BackButton();
+        Host.Frame();
+        Assert.Equal("MainMenu", Host.SceneName);
+        Assert.True(MainMenu.BacKButtonPressed);
+
+        Game.Reset();
+        PlayerPrefs.SetInt("ads", 1);
+        Game.LevelSelect().BackButton();
+        Host.Frame();
+        Assert.Equal("MainMenu", Host.SceneName);
+        Assert.False(MainMenu.BacKButtonPressed);
+    }
 }
