@@ -102,7 +102,7 @@ public static class Scenes
         elephant.AddComponent<BoxCollider>().size = new Vector3(2, 2, 3);
         elephant.AddComponent<AudioSource>();
         elephant.AddComponent<ElephantSound>();
-        Part(elephant, "Trunk", "enemyCollider", 2);
+        Part(elephant, "Trunk", "enemyCollider", 3);
         return elephant;
     }
 

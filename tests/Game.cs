@@ -35,7 +35,7 @@ static class Game
 
     public static GameObject Tiger => GameObject.Find("TigerLP");
     public static GameObject Zebra => GameObject.Find("Zebra(Clone)");
-    public static float Fill(string bar) => GameObject.Find(bar).transform.GetChild(0).GetComponent<UnityEngine.UI.Image>().fillAmount;
+    public static UnityEngine.UI.Image Bar(string name) => GameObject.Find(name).transform.GetChild(0).GetComponent<UnityEngine.UI.Image>();
 
     public static void Place(GameObject go, float x, float z, float facing = 0)
     {
