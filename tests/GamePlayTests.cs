@@ -170,20 +170,17 @@ public class GamePlayTests
         Host.Run(1.7f);
         Assert.False(panel.HelpText.activeSelf);
 
-        Game.Place(Game.Tiger, 0, -10);
-        Host.Run(0.1f);
-        Assert.True(panel.HelpText.activeSelf);
-        Assert.Equal("爬", text.text);
-        Host.Run(2);
-        Assert.Equal("爬向斑马并按下狩猎按钮.", text.text);
+        void Hint(float z, string first, string whole)
+        {
+            Game.Place(Game.Tiger, 0, z);
+            Host.Run(0.1f);
+            Assert.Equal(first, panel.HelpText.activeSelf ? text.text : null);
+            Host.Run(2);
+            Assert.Equal(whole, text.text);
+        }
+        Hint(-10, "爬", "爬向斑马并按下狩猎按钮.");
         Assert.False(panel.HelpText.activeSelf);
-
-        Game.Place(Game.Tiger, 0, -1.5f);
-        Host.Run(0.1f);
-        Assert.True(panel.HelpText.activeSelf);
-        Assert.Equal("当", text.text);
-        Host.Run(2);
-        Assert.Equal("当斑马停止奔跑", text.text);
+        Hint(-1.5f, "当", "当斑马停止奔跑");
     }
 
     [Fact]
