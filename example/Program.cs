@@ -25,24 +25,24 @@ public static class Program
 
         Say("Press Level 1");
         levels.Level1();
-        Host.RunUntil(() => Look(() => Watch("loading bar", Percent(levels.Slider.fillAmount))) && Host.SceneName == "GamePlay");
+        Host.RunUntil(() => Watch("loading bar", Percent(levels.Slider.fillAmount)) && Host.SceneName == "GamePlay");
         Host.Frame();
         panel = GameObject.Find("GamePlayPanel").GetComponent<GamePlayPanel>();
         var tiger = GameObject.Find("TigerLP");
         Say($"GamePlay: tiger at {tiger.transform.position}, zebras at "
             + string.Join(" ", GameObject.FindGameObjectsWithTag("zebra").Select(z => z.transform.position)));
-        Host.RunUntil(() => Look(Screen) && !panel.HelpText.activeSelf);
+        Host.RunUntil(() => Screen() && !panel.HelpText.activeSelf);
 
         Say("Walk toward the zebra with the joystick");
-        Host.RunUntil(() => Look(Screen) && Walk(1) && panel.CreepButton.activeSelf);
+        Host.RunUntil(() => Screen() && Walk(1) && panel.CreepButton.activeSelf);
         Say("Press Creep");
         tiger.GetComponent<TigerMovement>().CreepOn();
-        Host.RunUntil(() => Look(Screen) && Walk(1) && panel.HuntButton.activeSelf);
+        Host.RunUntil(() => Screen() && Walk(1) && panel.HuntButton.activeSelf);
         Walk(0);
         var zebra = GameObject.FindGameObjectsWithTag("zebra").OrderBy(z => Vector3.Distance(z.transform.position, tiger.transform.position)).First();
         Say($"Press Hunt, {Vector3.Distance(zebra.transform.position, tiger.transform.position):0.0} m from the zebra");
         panel.HuntAnimal();
-        Host.RunUntil(() => Look(Screen) && panel.CompletePanel.activeSelf);
+        Host.RunUntil(() => Screen() && panel.CompletePanel.activeSelf);
 
         Say("Press Next");
         panel.NextButton();
@@ -69,21 +69,15 @@ public static class Program
         return true;
     }
 
-    /// <summary>Checks the screen before each frame; true, so it can lead a RunUntil condition.</summary>
-    static bool Look(Action screen)
-    {
-        screen();
-        return true;
-    }
-
-    static void Screen()
+    /// <summary>Prints what changed on the GamePlay screen; true, so it can lead a RunUntil condition.</summary>
+    static bool Screen()
     {
         Watch("text", panel.HelpText.activeSelf ? panel.HelpText.GetComponent<Text>().text : "(hidden)");
         Watch("timer", panel.timeText.text.Split('.')[0]);
         Watch("panels", Shown(panel.FailPanel, panel.CompletePanel, panel.PausePanel, panel.QuitPanel));
         var tiger = GameObject.Find("TigerLP").GetComponent<TigerMovement>();
         Watch("buttons", Shown(panel.CreepButton, panel.HuntButton, tiger.RunButton, tiger.WalkButton));
-        Watch("bars", $"tiger {Fill("TigerHealthBar")}, sprint {Fill("TigerSprintBar")}, zebra {Fill("ZebraHealth")}");
+        return Watch("bars", $"tiger {Fill("TigerHealthBar")}, sprint {Fill("TigerSprintBar")}, zebra {Fill("ZebraHealth")}");
     }
 
     static string Shown(params GameObject[] items) => string.Join(" ", items.Where(i => i.activeSelf).Select(i => i.name).DefaultIfEmpty("none"));
@@ -92,11 +86,12 @@ public static class Program
 
     static string Percent(float fill) => $"{Math.Round(fill * 10) * 10}%";
 
-    static void Watch(string what, string value)
+    /// <summary>Prints the value when it differs from the last one shown; always true.</summary>
+    static bool Watch(string what, string value)
     {
-        if (shown.TryGetValue(what, out string old) && old == value)
-            return;
+        if (!shown.TryGetValue(what, out string old) || old != value)
+            Console.WriteLine($"{Host.FrameCount * Host.Step,7:0.00}s  {what}: {value}");
         shown[what] = value;
-        Console.WriteLine($"{Host.FrameCount * Host.Step,7:0.00}s  {what}: {value}");
+        return true;
     }
 }
