@@ -61,7 +61,7 @@ public static class Program
     static void Say(string line) => Console.WriteLine($"{Host.FrameCount * Host.Step,7:0.00}s  == {line}");
 
     static string Locked(LevelSelection levels) =>
-        string.Join(" ", Enumerable.Range(2, 9).Where(n => ((GameObject)typeof(LevelSelection).GetField("Lock" + n).GetValue(levels)).activeSelf));
+        string.Join(" ", Enumerable.Range(2, 9).Where(n => Scenes.Lock(levels, n).activeSelf));
 
     static bool Walk(float forward)
     {

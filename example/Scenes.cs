@@ -14,6 +14,9 @@ public static class Scenes
         Host.Register("MainMenu", MainMenuScene);
     }
 
+    /// <summary>The lock object that covers the level's button, as wired into the screen.</summary>
+    public static GameObject Lock(LevelSelection screen, int level) => (GameObject)typeof(LevelSelection).GetField("Lock" + level).GetValue(screen);
+
     static void LevelSelectionScene()
     {
         var screen = new GameObject("LevelSelection").AddComponent<LevelSelection>();

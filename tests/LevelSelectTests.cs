@@ -6,8 +6,6 @@ public class LevelSelectTests
 {
     public LevelSelectTests() => Game.Reset();
 
-    static GameObject Lock(LevelSelection screen, int level) => (GameObject)typeof(LevelSelection).GetField("Lock" + level).GetValue(screen);
-
     [Fact]
     public void Level2ButtonStoresTheLevelAndLoadsGamePlayAfterFiveSeconds()
     {
@@ -64,8 +62,8 @@ public class LevelSelectTests
         Host.Frame();
 
         Assert.Equal(2, PlayerPrefs.GetInt("UnlockLevel2"));
-        Assert.False(Lock(screen, 2).activeSelf);
-        Assert.True(Lock(screen, 3).activeSelf);
+        Assert.False(Scenes.Lock(screen, 2).activeSelf);
+        Assert.True(Scenes.Lock(screen, 3).activeSelf);
         Assert.False(LevelSelection.Complete);
     }
 
@@ -79,7 +77,7 @@ public class LevelSelectTests
             LevelSelection.Complete = true;
             Host.Run(0.04f);
             Assert.Equal(level + 1, PlayerPrefs.GetInt("UnlockLevel" + (level + 1)));
-            Assert.All(Enumerable.Range(2, 9), n => Assert.Equal(n > level + 1, Lock(screen, n).activeSelf));
+            Assert.All(Enumerable.Range(2, 9), n => Assert.Equal(n > level + 1, Scenes.Lock(screen, n).activeSelf));
         }
 
         Game.Reset();
@@ -88,7 +86,7 @@ public class LevelSelectTests
         LevelSelection.Complete = true;
         screen = Game.LevelSelect();
         Host.Frame();
-        Assert.True(Lock(screen, 3).activeSelf);
+        Assert.True(Scenes.Lock(screen, 3).activeSelf);
         Assert.True(LevelSelection.Complete);
         Assert.Equal(0, PlayerPrefs.GetInt("UnlockLevel11"));
     }
