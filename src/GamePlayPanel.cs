@@ -79,25 +79,25 @@ public class GamePlayPanel : MonoBehaviour
         ZebraKillCheck();
         LevelCompleteCheck();
 
-        // This runs every frame while the level is failed, so the panel is re-enabled and
-        // CallAndroid("chaping") is sent again each frame, not once.
+        // This runs every frame while the level is failed, so the panel is re-enabled each frame;
+        // adBool lets CallAndroid("chaping") go once.
         if (mapTime <= 0 || GameOver) //Если время выходит или умираешь, игра останавливается и ты проиграл
         {
             // A timeScale of 0.01 slows play almost to a stop but keeps Time.deltaTime above zero.
             Time.timeScale = 0.01f;
             if(adBool){
                 PlayerPrefs.GetInt("ads");
+                //show ad
+                CallAndroidUtil.GetInstance.CallAndroid("chaping");
+                adBool = false;
             }
            
             FailPanel.SetActive(true);
-            //show ad
-            CallAndroidUtil.GetInstance.CallAndroid("chaping");
 
         }
 
-        // The timer keeps running after LevelIsComplete, since only GameOver and stopTime halt it.
-        // If mapTime reaches 0 while the complete panel is up, the fail branch fires as well.
-        if (!GameOver && !stopTime)
+        // GameOver, stopTime and LevelIsComplete halt the timer, so a won level cannot run out.
+        if (!GameOver && !stopTime && !LevelIsComplete)
             timeText.text = (mapTime = mapTime - Time.deltaTime).ToString("0.00");
 
         // The Escape key is also the Android back button, so back opens the quit panel.
@@ -109,17 +109,18 @@ public class GamePlayPanel : MonoBehaviour
             }
             QuitPanel.SetActive(true);
         }
-        // Like the fail branch, this repeats every frame while LevelIsComplete stays true, so the
-        // Android call is sent once per frame.
+        // Like the fail branch, this repeats every frame while LevelIsComplete stays true, and
+        // adBool lets the Android call go once.
         if (LevelIsComplete)
         {
             Time.timeScale = 0.01f;
             CompletePanel.SetActive(true);
-            //show ad
-            CallAndroidUtil.GetInstance.CallAndroid("chaping");
             
             if(adBool){
                 PlayerPrefs.GetInt("ads");
+                //show ad
+                CallAndroidUtil.GetInstance.CallAndroid("chaping");
+                adBool = false;
             }
         }
 

@@ -21,13 +21,14 @@ public class GamePlayTests
         Host.Run(79.5f);
         Assert.True(panel.FailPanel.activeSelf);
         Assert.Equal(0.01f, Time.timeScale);
-        Assert.Contains(AndroidJavaObject.Calls, call => call.method == "chaping");
+        Assert.Single(AndroidJavaObject.Calls, call => call.method == "chaping");
     }
 
     [Fact]
     public void AKillCountsOnceAndTheLevelsTargetCompletesIt()
     {
         var panel = Game.Play(2);
+        AndroidJavaObject.Calls.Clear();
         GamePlayPanel.ZebraisKilled = true;
         Host.Run(0.1f);
         Assert.Equal(1, GamePlayPanel.zebraCounter);
@@ -38,6 +39,8 @@ public class GamePlayTests
         Assert.Equal(2, GamePlayPanel.zebraCounter);
         Assert.True(panel.CompletePanel.activeSelf);
         Assert.True(LevelSelection.Complete);
+        Host.Run(0.1f);
+        Assert.Single(AndroidJavaObject.Calls, call => call.method == "chaping");
     }
 
     [Fact]
