@@ -49,17 +49,19 @@ public class EnemyAttack : MonoBehaviour
     {
         fillImage();
 
-        if (isEnemyDead)
+        // killed keeps this enemy dying after the first body to go clears the shared flag.
+        if (isEnemyDead || killed)
         {
+            killed = true;
             DestroyTime -= Time.deltaTime;
             // The last entry of enemyAttack is the death animation bool.
             thisAnimal.SetBool(enemyAttack[enemyAttack.Length - 1], true);
             if (DestroyTime <= 0)
             {
                 // Destroy takes effect at the end of the frame, so the two assignments below still
-                // run.
+                // run. The shared bar is refilled for the next enemy.
                 Destroy(gameObject);
-                killed = true;
+                myFillAmountImage.fillAmount = 1;
                 isEnemyDead = false;
             }
         }
@@ -93,6 +95,7 @@ public class EnemyAttack : MonoBehaviour
 
             thisAnimal.SetBool("FightOn", true);
             thisAnimal.SetBool("WalkNow", true);
+            attackNow = true;
             transform.LookAt(theTiger.transform);
             transform.position = Vector3.MoveTowards(transform.position, theTiger.transform.position, speed * Time.deltaTime);
         }
@@ -100,8 +103,7 @@ public class EnemyAttack : MonoBehaviour
         {
             transform.LookAt(theTiger.transform);
             thisAnimal.SetBool("WalkNow", false);
-            // attackNow is set back to true only in Start, so this fires once until another enemy
-            // starts.
+            // attackNow is set back to true while chasing, so this fires once each approach.
             if (attackNow)
             {
                 AttackLion();

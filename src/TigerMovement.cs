@@ -133,6 +133,10 @@ public class TigerMovement : MonoBehaviour
                 reSetCounter = 0;
             }
         }
+        else
+        {
+            reSetCounter = 0;
+        }
         // The array is refreshed every frame so that destroyed zebras drop out of the list that
         // FixedUpdate searches.
         Zebras = GameObject.FindGameObjectsWithTag("zebra");
@@ -273,7 +277,7 @@ public class TigerMovement : MonoBehaviour
             // Moves the animal 20 units per second straight toward theZebra, ignoring physics.
             // theZebra must already be assigned when a hunt starts.
             transform.position = Vector3.MoveTowards(transform.position, theZebra.transform.position, 20 * Time.deltaTime);  
-            transform.rotation = Quaternion.Euler(transform.rotation.x, theZebra.transform.rotation.y + 45, transform.rotation.z);
+            transform.rotation = Quaternion.Euler(transform.eulerAngles.x, theZebra.transform.eulerAngles.y + 45, transform.eulerAngles.z);
 
         }
     }

@@ -98,6 +98,7 @@ public class AnimalTests
         var panel = Game.Play(1);
         var tiger = Game.Tiger;
         var zebra = Game.Zebra;
+        Game.Place(zebra, 0, 0, 90);
         Game.Place(tiger, 0, -10);
         Host.Run(2.2f);
         Game.Place(tiger, 0, -4);
@@ -108,6 +109,7 @@ public class AnimalTests
         Host.Run(0.5f);
         Assert.Same(zebra, tiger.GetComponent<TigerMovement>().theZebra);
         Assert.Equal(0, Vector3.Distance(tiger.transform.position, zebra.transform.position), 3);
+        Assert.Equal(135, tiger.transform.eulerAngles.y, 1);
         Assert.Equal(RigidbodyConstraints.FreezeAll, zebra.GetComponent<Rigidbody>().constraints);
         Assert.True(zebra.GetComponent<Animator>().GetBool("HezDead"));
         Assert.False(zebra.GetComponent<BoxCollider>().enabled || zebra.GetComponent<SphereCollider>().enabled);
@@ -148,7 +150,7 @@ public class AnimalTests
     }
 
     [Fact]
-    public void EnemyChasesAttacksOnceShowsItsHealthAndHurtsTheTigerWhoseClawHurtsIt()
+    public void EnemyChasesAttacksOnceEachApproachShowsItsHealthAndHurtsTheTigerWhoseClawHurtsIt()
     {
         var enemy = Elephant();
         var animator = enemy.GetComponent<Animator>();
@@ -164,6 +166,10 @@ public class AnimalTests
         Assert.Single(new[] { "Attack1", "Attack2", "Dead" }, animator.GetBool);
         Assert.InRange(Vector3.Distance(enemy.transform.position, tiger.transform.position), 3.8f, 4);
         Assert.True(Game.Bar("TigerHealthBar").fillAmount < 0.99f);
+        new IdleScript().OnStateEnter(animator, default, 0);
+        Game.Place(tiger, 0, enemy.transform.position.z - 10);
+        Host.Run(2);
+        Assert.Single(new[] { "Attack1", "Attack2", "Dead" }, animator.GetBool);
 
         Game.Place(tiger, 0, enemy.transform.position.z - 3);
         Host.Frame();
@@ -176,26 +182,37 @@ public class AnimalTests
     }
 
     [Fact]
-    public void TenClawHitsEmptyTheEnemyTheNextKillsItAndTheBodyGoesFiveSecondsLater()
+    public void TenClawHitsEmptyTheEnemyTheNextKillsEveryActiveEnemyTheBodiesGoFiveSecondsLaterAndTheBarRefills()
     {
         var enemy = Elephant();
         var tiger = Game.Tiger;
-        for (int hit = 1; hit <= 11; hit++)
+        var others = GameObject.FindGameObjectsWithTag("enemyCollider").Select(trunk => trunk.transform.parent.gameObject).Where(go => go != enemy.gameObject).ToArray();
+        void Hit(GameObject target)
         {
-            Game.Place(tiger, 0, enemy.transform.position.z - 10);
+            Game.Place(tiger, 0, target.transform.position.z - 10);
             Host.Frame();
-            Game.Place(tiger, 0, enemy.transform.position.z - 3);
+            Game.Place(tiger, 0, target.transform.position.z - 3);
             Host.Frame();
             tiger.GetComponent<TigerMovement>().LionAttack();
             Host.Frame();
+        }
+        for (int hit = 1; hit <= 11; hit++)
+        {
+            Hit(enemy.gameObject);
             Assert.Equal(hit == 11, EnemyAttack.isEnemyDead);
         }
         Assert.Equal(0, Game.Bar("EnemyPower").fillAmount, 3);
         Assert.True(enemy.GetComponent<Animator>().GetBool("Dead"));
+        Game.Place(others[0], 5, enemy.transform.position.z);
         Host.Run(4.9f);
-        Assert.True(enemy);
+        Assert.True(enemy && others[0]);
         Host.Run(0.2f);
-        Assert.False(enemy);
+        Assert.False(enemy || others[0]);
+
+        Game.Place(others[1], 0, 0);
+        Hit(others[1]);
+        Assert.False(EnemyAttack.isEnemyDead);
+        Assert.Equal(0.9f, Game.Bar("EnemyPower").fillAmount, 3);
     }
 
     [Fact]
