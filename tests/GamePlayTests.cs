@@ -6,6 +6,9 @@ using Xunit;
 
 public class GamePlayTests
 {
+    /// <summary>The kills each level needs, levels 1 to 10.</summary>
+    static readonly int[] targets = { 1, 2, 3, 2, 4, 5, 3, 2, 4, 5 };
+
     public GamePlayTests() => Game.Reset();
 
     [Fact]
@@ -46,7 +49,6 @@ public class GamePlayTests
     [Fact]
     public void EachLevelCompletesAtExactlyItsKillTarget()
     {
-        int[] targets = { 1, 2, 3, 2, 4, 5, 3, 2, 4, 5 };
         var panel = new GameObject("panel").AddComponent<GamePlayPanel>();
         for (int level = 1; level <= 10; level++)
         {
@@ -149,7 +151,7 @@ public class GamePlayTests
     public void GameOverTriggerEndsTheGameWhenTheTigerEntersIt()
     {
         var panel = Game.Play(1);
-        Game.Place(GameObject.Find("Zebra(Clone)"), 0, 148);
+        Game.Place(Game.Zebra, 0, 148);
         Host.Run(0.04f);
         Assert.False(GamePlayPanel.GameOver);
 
@@ -189,7 +191,6 @@ public class GamePlayTests
     [Fact]
     public void EachLevelsGoalTextNamesItsKillTarget()
     {
-        int[] targets = { 1, 2, 3, 2, 4, 5, 3, 2, 4, 5 };
         for (int level = 1; level <= 10; level++)
         {
             Game.Reset();
