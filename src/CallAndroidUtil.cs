@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class CallAndroidUtil
 {
-    private static CallAndroidUtil getInstance;
+    private static CallAndroidUtil instance;
     /// <summary>
     /// Created lazily as a plain object. The setter lets callers replace or reset the shared
     /// instance.
@@ -11,18 +11,18 @@ public class CallAndroidUtil
     {
         get
         {
-            if (getInstance == null)
+            if (instance == null)
             {
-                getInstance = new CallAndroidUtil();
+                instance = new CallAndroidUtil();
             }
-            return getInstance;
+            return instance;
         }
         set
         {
-            getInstance = value;
+            instance = value;
         }
     }
-    public void CallAndroid(string str, params System.Object[] args)
+    public void CallAndroid(string str, params object[] args)
     {
         // Fetches the activity again on every call and disposes both Java handles afterwards. str
         // is the Java method name and args go to it unchanged.
