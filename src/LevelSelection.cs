@@ -92,7 +92,7 @@ public class LevelSelection : MonoBehaviour
         levelTime = 200;
         LoadingPanelActive = true;
      
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         // This is saved before the scene changes. SetUnlockLevel reads it back after play to know
         // which level was finished.
@@ -104,7 +104,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 200;
         levelTime = 100;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 2);
     }
@@ -114,7 +114,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 400;
         levelTime = 120;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 3);
     }
@@ -126,7 +126,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 500;
         levelTime = 100;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 4);
     }
@@ -136,7 +136,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 1000;
         levelTime = 150;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 5);
     }
@@ -146,7 +146,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 1000;
         levelTime = 200;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 6);
     }
@@ -156,7 +156,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 2000;
         levelTime = 100;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 7);
     }
@@ -167,7 +167,7 @@ public class LevelSelection : MonoBehaviour
         // This is the shortest time limit, 2000 points in 80 s.
         levelTime = 80;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 8);
     }
@@ -177,7 +177,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 4000;
         levelTime = 130;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 9);
     }
@@ -187,7 +187,7 @@ public class LevelSelection : MonoBehaviour
         levelpoints = 5000;
         levelTime = 120;
         LoadingPanelActive = true;
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
         Debug.Log("wula广告广告");
         PlayerPrefs.SetInt("LevelNumber", 10);
     }
@@ -303,7 +303,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void GG()
     {
-        CallAndroidUtil.GetInstance.CallAndroid("chaping", new object[] { });
+        CallAndroidUtil.GetInstance.CallAndroid("chaping");
     }
     public void GGGG()
     {
