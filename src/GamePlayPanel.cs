@@ -442,7 +442,7 @@ public class GamePlayPanel : MonoBehaviour
 		
 	}
 		//斐波那契数列算法描述
-	void ffffffggsad()
+	void FibonacciDecimal()
 	{
 		int count = 50;
 		decimal[] array = new decimal[count];
@@ -459,12 +459,12 @@ public class GamePlayPanel : MonoBehaviour
 		}
 	}
 	
-	void wulass()
+	void FibonacciDouble()
     {
 		double[] feiBo = new double[50];
     feiBo[0] = 1;
     feiBo[1] = 1;
-    for (int i = 2; i < 50; i++)
+    for (int i = 2; i < feiBo.Length; i++)
     {
         feiBo[i] = feiBo[i - 1] + feiBo[i - 2];
     }

@@ -410,7 +410,7 @@ public class LevelSelection : MonoBehaviour
     }
 
 
-    private void ffffffggsad()
+    private void FibonacciDecimal()
     {
         // There must be at least 2 entries, because indices 0 and 1 are written before the loop.
         int N = 50; //N代表总共有多少月
@@ -432,15 +432,15 @@ public class LevelSelection : MonoBehaviour
         }
     }
 
-    private void wulass()
+    private void FibonacciDouble()
     {
         // Double stays exact here because every term up to the 50th is below 2^53.
-        var feiBo2 = new double[50];
-        feiBo2[0] = 1;
-        feiBo2[1] = 1;
-        for (int i = 2; i < feiBo2.Length; i++)
+        var feiBo = new double[50];
+        feiBo[0] = 1;
+        feiBo[1] = 1;
+        for (int i = 2; i < feiBo.Length; i++)
         {
-            feiBo2[i] = feiBo2[i - 1] + feiBo2[i - 2];
+            feiBo[i] = feiBo[i - 1] + feiBo[i - 2];
 
         }
         Debug.Log("feiBo数组的长度是{0}");
