@@ -77,7 +77,7 @@ public class AndroidTool : MonoBehaviour
     /// </summary>
     public void Ad2Func()
     {
-        Debug.Log(string.Format("插屏广告"));
+        Debug.Log("插屏广告");
         jo.Call(gameVideo2);
     }
 

@@ -43,7 +43,7 @@ public class LevelSelection : MonoBehaviour
         LoadingTime = 0;
         speed = 1;
         //广告
-        int ads = PlayerPrefs.GetInt("ads");
+        PlayerPrefs.GetInt("ads");
     }
 
     // Update is called once per frame
@@ -71,7 +71,7 @@ public class LevelSelection : MonoBehaviour
             if (adBool)
             {
 
-                int ads = PlayerPrefs.GetInt("ads");
+                PlayerPrefs.GetInt("ads");
             }
             // This check is made every frame, so LoadScene can be called on more than one frame
             // before the switch happens.

@@ -36,7 +36,6 @@ public class TextEffects : MonoBehaviour
         // StoryCheck must run before PlayText is created, because the coroutine iterates whatever
         // string story holds at that moment.
         StoryCheck();
-        Coroutine = null;
         Coroutine = PlayText();
         StartCoroutine(Coroutine);
 
@@ -67,7 +66,6 @@ public class TextEffects : MonoBehaviour
                             // The previous typing coroutine is stopped first so that two messages
                             // never append into the same text at once.
                             StopAllCoroutines();
-                            Coroutine = null;
                             Coroutine = PlayText();
                             StartCoroutine(Coroutine);
                         }
@@ -87,7 +85,6 @@ public class TextEffects : MonoBehaviour
                 txt.text = null;
                 story = null;
                 StoryCheck();
-                Coroutine = null;
                 Coroutine = PlayText();
                 StartCoroutine(Coroutine);
             }

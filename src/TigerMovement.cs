@@ -24,7 +24,6 @@ public class TigerMovement : MonoBehaviour
 
     public string[] lioatack;
     private float theForce;
-     float Distance;
     
     public bool TigerDead;
     private float deadTigerTime;
