@@ -105,7 +105,7 @@ public class Zebra : MonoBehaviour
     {
 
 
-        float Distance2 = Vector3.Distance(this.transform.position, theTiger.transform.position);
+        float Distance = Vector3.Distance(this.transform.position, theTiger.transform.position);
         // The shared health bar is found by name rather than being a child of this zebra, so it is
         // hidden and the button flags are cleared before Destroy.
         if (speed <= 0)
@@ -128,7 +128,6 @@ public class Zebra : MonoBehaviour
                 GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
                 ZebAnim.SetBool("HezDead", true);
                 GetComponent<BoxCollider>().enabled = false;
-                GetComponent<BoxCollider>().enabled = false;
                 GetComponent<SphereCollider>().enabled = false;
                 killed = true;
 
@@ -140,18 +139,16 @@ public class Zebra : MonoBehaviour
         if (Colliding == true && GamePlayPanel.startHunting == false)
         {
             ZebAnim.SetBool("Run", true);
-            transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y, theTiger.transform.rotation.z);
-
             transform.rotation = theTiger.transform.rotation;
 
             // Translates along the tiger's forward axis at 5 units per second, so the zebra flees
             // in whatever direction the tiger faces.
-            transform.Translate(0, 0, 1 * transformSpeed * Time.deltaTime, theTiger.transform); //used to move the zbra the way the lion is moving
+            transform.Translate(0, 0, transformSpeed * Time.deltaTime, theTiger.transform); //used to move the zbra the way the lion is moving
              
         }
         // Beyond 20 units the chase stops. ZebraScriptEnable only disables this script past 27, so
         // this check is reached first.
-        if (Distance2 > 20)
+        if (Distance > 20)
         {
 
             Colliding = false;
