@@ -29,11 +29,11 @@ public class EnemyAttack : MonoBehaviour
         myHealthBarObject.GetComponent<Image>().enabled = false;
         myHealthBarObject.SetActive(true);
         // Child 0 must be the fill image and child 1 the heart image.
-        myFillAmountImage = myHealthBarObject.gameObject.transform.GetChild(0).gameObject.GetComponent<Image>();
+        myFillAmountImage = myHealthBarObject.transform.GetChild(0).GetComponent<Image>();
         myFillAmountImage.enabled = false;
 
         myFillAmountImage.fillAmount = 1;
-        myHeartImage = myHealthBarObject.gameObject.transform.GetChild(1).gameObject.GetComponent<Image>();
+        myHeartImage = myHealthBarObject.transform.GetChild(1).GetComponent<Image>();
         myHeartImage.enabled = false;
 
         LionAttack = false;
@@ -66,7 +66,7 @@ public class EnemyAttack : MonoBehaviour
             }
         }
 
-        else if (!isEnemyDead && !killed)
+        else
         {
             EnemyActions();
         }
@@ -126,7 +126,7 @@ public class EnemyAttack : MonoBehaviour
 
             else
             {
-                myFillAmountImage.fillAmount = (myFillAmountImage.fillAmount) - (0.1f);
+                myFillAmountImage.fillAmount = myFillAmountImage.fillAmount - 0.1f;
                 LionIsAttacking = false;
             }
             LionAttack = false;

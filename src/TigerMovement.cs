@@ -51,10 +51,10 @@ public class TigerMovement : MonoBehaviour
     void Start()
     {
         myHealthBar = GameObject.Find("TigerHealthBar");//plugs in teh helathbar image
-        myFillAmountImage = myHealthBar.gameObject.transform.GetChild(0).gameObject.GetComponent<Image>();//sets a child for the main image
+        myFillAmountImage = myHealthBar.transform.GetChild(0).GetComponent<Image>();//sets a child for the main image
         myFillAmountImage.fillAmount = 1;//sets the fill amount to full
         mySprintBar = GameObject.Find("TigerSprintBar");//plugs in the sprint bar
-        mySprintFillImage = mySprintBar.gameObject.transform.GetChild(0).gameObject.GetComponent<Image>();
+        mySprintFillImage = mySprintBar.transform.GetChild(0).GetComponent<Image>();
         mySprintFillImage.fillAmount = 1;
         WalkAnim = GetComponent<Animator>();
         WalkButton.SetActive(false);
@@ -96,20 +96,12 @@ public class TigerMovement : MonoBehaviour
         {
             foreach (GameObject go in Zebras)
             {
-                try
+                // Only zebras closer than 20 units replace the target, and the last close one
+                // in the array wins. If none is that close, the previous target stays.
+                if (Vector3.Distance(this.transform.position, go.transform.position) < minDistance)
                 {
-                    // Only zebras closer than 20 units replace the target, and the last close one
-                    // in the array wins. If none is that close, the previous target stays.
-                    if (Vector3.Distance(this.transform.position, go.transform.position) < minDistance)
-                    {
-                        theZebra = go;
+                    theZebra = go;
 
-                    }
-                }
-                catch (System.Exception)
-                {
-
-                    throw;
                 }
 
             }
@@ -350,7 +342,7 @@ public class TigerMovement : MonoBehaviour
         EnemyAttack.LionAttack = true;//used to trigger the lion attack, which then triggers the zebra attack
         // Integer Random.Range excludes its upper bound, so only lioatack[0] or lioatack[1] is
         // used, and the array needs at least two entries.
-        WalkAnim.SetBool(lioatack[UnityEngine.Random.Range(0,2)], true);
+        WalkAnim.SetBool(lioatack[Random.Range(0,2)], true);
         
     }
     public void LionJump()

@@ -18,8 +18,8 @@ public class Zebra : MonoBehaviour
     void Start()
     {
         myHealthBar = GameObject.Find("ZebraHealth"); //grabbing the helf bar image
-        myFillAmountImage = myHealthBar.gameObject.transform.GetChild(0).gameObject.GetComponent<Image>();//sets the fill bar as the main image parent
-        HeartImage = myHealthBar.gameObject.transform.GetChild(1).gameObject.GetComponent<Image>();//sets another child
+        myFillAmountImage = myHealthBar.transform.GetChild(0).GetComponent<Image>();//sets the fill bar as the main image parent
+        HeartImage = myHealthBar.transform.GetChild(1).GetComponent<Image>();//sets another child
         myFillAmountImage.fillAmount = 1;//sets fill amount to full
 
         HeartImage.enabled = true;
