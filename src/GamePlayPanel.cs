@@ -210,7 +210,7 @@ public class GamePlayPanel : MonoBehaviour
     public void RestartButton()
     {
         // Clears GameOver before reloading, although Start on the new scene resets it as well.
-        GameOver = false; // bool
+        GameOver = false;
         FailPanel.SetActive(false);
         // timeScale is a global setting that carries across scene loads, so every button that
         // leaves this scene sets it back to 1.
@@ -220,15 +220,15 @@ public class GamePlayPanel : MonoBehaviour
 
     public void NextButton()
     {
-        LevelIsComplete = false; // bool
+        LevelIsComplete = false;
         Time.timeScale = 1;
         SceneManager.LoadScene("LevelSelection");
     }
 
     public void HomeButton()
     {
-        LevelIsComplete = false; // bool
-        GameOver = false; // bool 
+        LevelIsComplete = false;
+        GameOver = false;
         Time.timeScale = 1;
         SceneManager.LoadScene("MainMenu");
     }

@@ -24,7 +24,7 @@ public class InnerMap : MonoBehaviour {
 		}
 	}
 
-    //✅ Returns the radius from the center to a side.
+    // Returns the radius from the center to a side.
     public float getMapRadius()
     {
         //Get the size of the rectangle

@@ -26,7 +26,7 @@ public class MapArrow : MonoBehaviour {
 			return _arrowRect;
 		}
 	}
-    //✅ Rotates the map arrow icon.
+    // Rotates the map arrow icon.
     public void rotate(Quaternion quat)
     {
         // Sets the world rotation, not the rotation relative to the parent.
