@@ -5,7 +5,7 @@ public class EnemyAttack : MonoBehaviour
 {
     public string[] enemyAttack;
     public GameObject theTiger;
-    private Animator thisAnimal;
+    private Animator EnemyAnim;
 
     private GameObject myHealthBarObject;
     private Image myFillAmountImage;
@@ -43,7 +43,7 @@ public class EnemyAttack : MonoBehaviour
         attackNow = true;
         DestroyTime = 5f;
         speed = 5f;
-        thisAnimal = GetComponent<Animator>();
+        EnemyAnim = GetComponent<Animator>();
     }
     void Update()
     {
@@ -55,7 +55,7 @@ public class EnemyAttack : MonoBehaviour
             killed = true;
             DestroyTime -= Time.deltaTime;
             // The last entry of enemyAttack is the death animation bool.
-            thisAnimal.SetBool(enemyAttack[enemyAttack.Length - 1], true);
+            EnemyAnim.SetBool(enemyAttack[enemyAttack.Length - 1], true);
             if (DestroyTime <= 0)
             {
                 // Destroy takes effect at the end of the frame, so the two assignments below still
@@ -75,26 +75,26 @@ public class EnemyAttack : MonoBehaviour
     {
         // The integer upper bound is exclusive, so the death entry is never picked: with length 4,
         // only 0 to 2.
-        thisAnimal.SetBool(enemyAttack[Random.Range(0, enemyAttack.Length - 1)], true);
+        EnemyAnim.SetBool(enemyAttack[Random.Range(0, enemyAttack.Length - 1)], true);
     }
     public void EnemyActions()
     {
         Distance = Vector3.Distance(transform.position, theTiger.transform.position);
-        if (Distance > 25 && thisAnimal != null)
+        if (Distance > 25 && EnemyAnim != null)
         {
-            thisAnimal.SetBool("WalkNow", false);
-            thisAnimal.SetBool("FightOn", false);
+            EnemyAnim.SetBool("WalkNow", false);
+            EnemyAnim.SetBool("FightOn", false);
         }
         // A distance of exactly 25 or exactly 4 matches no branch, so the animator keeps its
         // previous state.
-        if (Distance < 25 && Distance > 4f && thisAnimal != null)
+        if (Distance < 25 && Distance > 4f && EnemyAnim != null)
         {
             myHealthBarObject.GetComponent<Image>().enabled = true;
             myFillAmountImage.enabled = true;
             myHeartImage.enabled = true;
 
-            thisAnimal.SetBool("FightOn", true);
-            thisAnimal.SetBool("WalkNow", true);
+            EnemyAnim.SetBool("FightOn", true);
+            EnemyAnim.SetBool("WalkNow", true);
             attackNow = true;
             transform.LookAt(theTiger.transform);
             transform.position = Vector3.MoveTowards(transform.position, theTiger.transform.position, speed * Time.deltaTime);
@@ -102,7 +102,7 @@ public class EnemyAttack : MonoBehaviour
         if (Distance < 4f)
         {
             transform.LookAt(theTiger.transform);
-            thisAnimal.SetBool("WalkNow", false);
+            EnemyAnim.SetBool("WalkNow", false);
             // attackNow is set back to true while chasing, so this fires once each approach.
             if (attackNow)
             {
