@@ -310,11 +310,11 @@ public class TigerMovement : MonoBehaviour
                 float horizontal = CrossPlatformInputManager.GetAxis("Horizontal");
                 // Running uses 6× the walking force (theForce × 60 against × 10) and turns 5
                 // degrees per frame per unit of horizontal input instead of 2.
-                Vector3 moveForce = new Vector3(CrossPlatformInputManager.GetAxis("Horizontal"), 0f, CrossPlatformInputManager.GetAxis("Vertical")) * (theForce * 60) * Time.deltaTime;
+                Vector3 moveForce = new Vector3(horizontal, 0f, CrossPlatformInputManager.GetAxis("Vertical")) * (theForce * 60) * Time.deltaTime;
              
                 if (!TigerDead)
                 {
-                    transform.Rotate(0, (horizontal * 5), 0);
+                    transform.Rotate(0, horizontal * 5, 0);
                     thisBody.AddRelativeForce(moveForce);
                 }
 
@@ -327,10 +327,10 @@ public class TigerMovement : MonoBehaviour
             if (LionIsColliding)
             {
                 float horizontal = CrossPlatformInputManager.GetAxis("Horizontal");
-                Vector3 moveForce = new Vector3(CrossPlatformInputManager.GetAxis("Horizontal"), 0f, CrossPlatformInputManager.GetAxis("Vertical")) * (theForce * 10) * Time.deltaTime;
+                Vector3 moveForce = new Vector3(horizontal, 0f, CrossPlatformInputManager.GetAxis("Vertical")) * (theForce * 10) * Time.deltaTime;
                 if (!TigerDead)
                 {
-                    transform.Rotate(0, (horizontal * 2), 0);
+                    transform.Rotate(0, horizontal * 2, 0);
                     thisBody.AddRelativeForce(moveForce);
                 }
             }
