@@ -27,7 +27,7 @@ public class TextEffects : MonoBehaviour
         helpEnded = false;
         counter = 1;
         counter2 = 1;
-        Text.gameObject.SetActive(true);
+        Text.SetActive(true);
         txt = GetComponent<Text>();
         setInput = false;
 
@@ -111,7 +111,7 @@ public class TextEffects : MonoBehaviour
         myJoystick.GetComponent<Image>().enabled = true;//sets the joystick back icon back on
         GamePlayPanel.stopTime = false;//makes the text disapeaer once the string is complete
         TransparentPanel.SetActive(false);
-        Text.gameObject.SetActive(false);
+        Text.SetActive(false);
         GamePlayPanel.HuntButtonHelp = false;
     }
 

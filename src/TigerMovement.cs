@@ -171,7 +171,7 @@ public class TigerMovement : MonoBehaviour
                     WalkAnim.SetBool("Run", true);
                   
                 }
-                else if (AnimalIsCreeping == false)
+                else
                 {
                     RunButton.SetActive(true);
                     WalkButton.SetActive(false);
@@ -322,7 +322,7 @@ public class TigerMovement : MonoBehaviour
 
         }
 
-        else if (runAnimal == false)
+        else
         {
             if (LionIsColliding)
             {
